@@ -3,7 +3,7 @@ using System.Windows.Input;
 namespace WpfApplication8
 {
     /// <summary>
-    /// T is unused by the shown members.
+    /// T is unused by its members.
     /// </summary>
     public class CommandBehaviorBase<T>
     {
